@@ -1,0 +1,7 @@
+using System.Windows.Controls;
+
+namespace AlraRio.Views;
+
+public partial class HistogramLinearityView : UserControl
+{
+}

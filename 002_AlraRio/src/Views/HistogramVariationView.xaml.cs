@@ -1,0 +1,20 @@
+/*
+ * A user control whose constructor calls InitializeComponent to load its layout, and no other code
+ * runs.
+ */
+using System.Windows;
+using System.Windows.Controls;
+
+namespace AlraRio.Views
+{
+    /// <summary>
+    /// Interaction logic for HistogramVariationView.xaml
+    /// </summary>
+    public partial class HistogramVariationView : UserControl
+    {
+        public HistogramVariationView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace AlraRio;
+
+public partial class App : Application
+{
+}
