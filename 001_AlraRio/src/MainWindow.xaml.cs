@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using AlraRio.Models;
 using AlraRio.Views;
-using ScottPlot.Plottables;
 using System.IO;
 using File = AlraRio.Models.File;
 

@@ -10,5 +10,4 @@ namespace AlraRio.Views;
 
 public partial class FilesView : Window
 {
-    public ObservableCollection<File> Files { get; } = new ObservableCollection<File>();
 }

@@ -9,15 +9,6 @@ namespace AlraRio.Models
 {
     public partial class Data
     {
-        public string FilePath { get; }
-        public string FileName { get; }
-        public List<Cluster> Clusters { get; }
-        public static Data Load(string filepath)
-        {
-            return new Data(filepath);
-        }
-
-
         public override bool Equals(Object obj)
         {
             //Check for null and compare run-time types.

@@ -6,14 +6,8 @@ using System;
 
 namespace AlraRio.Models
 {
-    public class Pixel
+    public partial class Pixel
     {
-        public static readonly int insidePixelNeighbours;
-        public static readonly bool checkCornerNeighbours;
-        public ushort X { get; }
-        public ushort Y { get; }
-        public ushort Tot { get; }
-        public PixelType Type { get; set; }
     }
 
 }

@@ -13,7 +13,5 @@ namespace AlraRio.Views
     /// </summary>
     public partial class FilesView : Window
     {
-        
-        public ObservableCollection<File> Files { get; }
     }
 }

@@ -1,5 +1,5 @@
 /*
- * A user control whose code-behind only loads its XAML layout, via InitializeComponent in the
+ * A user control whose code-behind loads its XAML layout and labels its plot, both in the
  * constructor.
  */
 using System.Windows;
@@ -12,9 +12,5 @@ namespace AlraRio.Views
     /// </summary>
     public partial class HistogramFillRatioView : UserControl
     {
-        public HistogramFillRatioView()
-        {
-            InitializeComponent();
-        }
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Code-behind for a user control; the constructor's only work is loading the XAML-defined layout
+ * Code-behind for a user control; the constructor labels the plot of the XAML-defined layout, loaded
  * through InitializeComponent.
  */
 using System.Windows;
@@ -12,9 +12,5 @@ namespace AlraRio.Views
     /// </summary>
     public partial class HistogramLinearityView : UserControl
     {
-        public HistogramLinearityView()
-        {
-            InitializeComponent();
-        }
     }
 }

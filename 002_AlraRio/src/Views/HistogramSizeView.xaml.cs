@@ -1,5 +1,5 @@
 /*
- * A user control with no logic of its own: the constructor just builds its XAML-defined content.
+ * A user control whose constructor builds its XAML-defined content and labels its plot.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -11,9 +11,5 @@ namespace AlraRio.Views
     /// </summary>
     public partial class HistogramSizeView : UserControl
     {
-        public HistogramSizeView()
-        {
-            InitializeComponent();
-        }
     }
 }

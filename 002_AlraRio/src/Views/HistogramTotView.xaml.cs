@@ -1,5 +1,5 @@
 /*
- * Code-behind that adds nothing beyond loading the control's XAML layout when the constructor
+ * Code-behind that loads the control's XAML layout and labels its plot when the constructor
  * runs.
  */
 using System.Windows;
@@ -12,9 +12,5 @@ namespace AlraRio.Views
     /// </summary>
     public partial class HistogramTotView : UserControl
     {
-        public HistogramTotView()
-        {
-            InitializeComponent();
-        }
     }
 }

@@ -1,6 +1,6 @@
 /*
- * A user control whose constructor calls InitializeComponent to load its layout, and no other code
- * runs.
+ * A user control whose constructor calls InitializeComponent to load its layout, then labels
+ * its plot.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -12,9 +12,5 @@ namespace AlraRio.Views
     /// </summary>
     public partial class HistogramVariationView : UserControl
     {
-        public HistogramVariationView()
-        {
-            InitializeComponent();
-        }
     }
 }

@@ -7,7 +7,7 @@ namespace AlraRio.Models;
 /// One cluster with its pixels; the derived statistics are computed once in the constructor and
 /// never change afterwards.
 /// </summary>
-public class Cluster
+public partial class Cluster
 {
     public uint ID { get; }
     public ushort X { get; }
