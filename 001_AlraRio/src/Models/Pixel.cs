@@ -11,6 +11,13 @@ public partial class Pixel
     public ushort Y { get; }
     public ushort Tot { get; }
     public PixelType Type{ get; set; }
-    public static readonly int insidePixelNeighbours = 0;
+    public static readonly int insidePixelNeighbours = 4;
     public static readonly bool checkCornerNeighbours = false;
+
+    public Pixel(ushort x, ushort y, ushort tot)
+    {
+        X = x;
+        Y = y;
+        Tot = tot;
+    }
 }
