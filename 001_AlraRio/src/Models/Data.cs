@@ -15,6 +15,13 @@ public partial class Data
     public string FilePath{ get; }
     public string FileName{ get; }
     public List<Cluster> Clusters{ get; }
+
+    public Data(string filePath, string fileName, List<Cluster> clusters)
+    {
+        FilePath = filePath;
+        FileName = fileName;
+        Clusters = clusters;
+    }
     public static Data Load(string filepath)
     {
         //clusters in the form of cluster type
@@ -23,10 +30,17 @@ public partial class Data
 
         using StreamReader sr = new StreamReader(filepath);
                 
-        for (int lineNumber = 0; lineNumber<sr.ReadLine().Split(',').Length-1 && !sr.EndOfStream; lineNumber++)
+        //the header line is skipped, then every record is read to the end of the file
+        sr.ReadLine();
+        for (int lineNumber = 0; !sr.EndOfStream; lineNumber++)
         {
             //reads the line of the file
             string line = sr.ReadLine();
+
+            //the quoted pixel block spans several lines: reads on until its quotes close, then drops them
+            while (line.Split('"').Length % 2 == 0 && !sr.EndOfStream)
+                line += "\n" + sr.ReadLine();
+            line = line.Replace("\"", "");
 
             //firstly splitting at the commas and storing it in the split string
             var split = line.Split(',');
@@ -36,7 +50,7 @@ public partial class Data
             using (StringReader? sr2 = new StringReader(split[2]))
             {
                 //extra or uninteresting data is discarded
-                for (int x = 0; x < 5 && !sr.EndOfStream; x++)
+                for (int x = 0; x < 5 && sr2.Peek() != -1; x++)
                 {
                     sr2.ReadLine();
                 }
@@ -68,17 +82,10 @@ public partial class Data
             }
         }
 
+        //Cluster.Create gives null for a negative energy; such clusters are left out
+        celements.RemoveAll(cluster => cluster == null);
         sr.Close();
         Trace.WriteLine(Path.GetFileNameWithoutExtension(filepath));
         return new Data(filepath, Path.GetFileNameWithoutExtension(filepath), celements);
     }
-
-    /// <summary>
-    /// Two Data objects are equal only when they hold the very same Clusters list instance, not
-    /// merely equal contents.
-    /// </summary>
-    public override bool Equals(object obj) => obj is Data data && Clusters == data.Clusters;
-    public override int GetHashCode() => HashCode.Combine(Clusters, Clusters);
-    public static bool operator==(Data data1, Data data2) => data1.Equals(data2);
-    public static bool operator!=(Data data1, Data data2) => !data1.Equals(data2);
 }
