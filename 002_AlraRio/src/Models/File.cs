@@ -20,13 +20,22 @@ namespace AlraRio.Models
         /// <summary>
         /// Backing value for Show: false until Show is first set, and written only after the plots
         /// have been updated.
+        /// Writing this field directly bypasses the OnPropertyChanged call made by the Show setter.
         /// </summary>
         public bool _show = false;
         public Data Data { get; }
+        public List<WpfPlot> Histograms { get; private set; }
+
+        public File(string path)
+        {
+            Data = Data.Load(path);
+        }
 
         public int ClusterCount => Data.Clusters.Count;
 
-        public bool Show { get => _show;
+        public bool Show
+        {
+            get => _show;
             set
             {
                 // Each plot is handled on its own, and only its first plottable whose exact
@@ -89,23 +98,37 @@ namespace AlraRio.Models
                 // Hiding changes only the fill of the first BarPlot, keeping its data and border,
                 // so showing again reuses that series through the refresh path.
                 _show = value;
+                OnPropertyChanged();
             }
         }
 
+        /// <summary>
+        /// The values of this file for the plot with the given x-axis label, as the views set them.
+        /// </summary>
+        public IEnumerable<double> GetDatasetHistogram(string label) => label switch
+        {
+            "Fill Ratio (inside pixels / total pixels);" => Data.Clusters.Select(x => x.FillRatio),
+            "Linearity (cluster width / total pixels);" => Data.Clusters.Select(x => x.Linearity),
+            "Size (pixels)" => Data.Clusters.Select(x => (double)x.Size),
+            "ToT (-)" => Data.Clusters.SelectMany(x => x.Pixels).Select(x => (double)x.Tot),
+            "Coefficient of Variation (-);" => Data.Clusters.Select(x => x.StandardDeviation / x.AverageTot),
+            _ => throw new ArgumentException($"No values for the label {label}", nameof(label)),
+        };
 
         /// <summary>
-        /// Plot i receives a bar series built from entry i of each cluster's GetProperties() array,
-        /// converted to double, so the order of the plots must line up with that property order.
+        /// The Files list shows each file by its name.
+        /// </summary>
+        public override string ToString() => Data.FileName;
+
+
+        /// <summary>
+        /// Each plot receives a bar series of this file's values for its own x-axis label.
         /// </summary>
         private void AddPropertyChangedHandlers(List<File> files)
         {
-            int i = 0;
             foreach (var histogram in Histograms)
             {
-                // The lambda captures i, but Histogram enumerates the lazy sequence fully before
-                // i++ runs, so every read uses the current index.
-                var h = File.Histogram(Data.Clusters.Select(x => Convert.ToDouble(x.GetType().GetProperties()[i].GetValue(x))));
-                i++;
+                var h = File.Histogram(GetDatasetHistogram(histogram.Plot.XAxis.AxisLabel.Label));
                 histogram.Plot.AddBar(h.barHeights, h.baseLeftPoints);
             }
         }
