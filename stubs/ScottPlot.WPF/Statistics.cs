@@ -42,7 +42,8 @@ public class Histogram
             if (value == _max)
                 Counts[^1]++;
             else if (value >= _min && value < _max)
-                Counts[(int)((value - _min) / _binSize)]++;
+                // Rounding may carry a value just below max past the last bin.
+                Counts[Math.Min((int)((value - _min) / _binSize), Counts.Length - 1)]++;
         }
     }
 }
