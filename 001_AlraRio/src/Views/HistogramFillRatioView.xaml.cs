@@ -1,7 +1,0 @@
-using System.Windows.Controls;
-
-namespace AlraRio.Views;
-
-public partial class HistogramFillRatioView : UserControl
-{
-}

@@ -1,7 +1,0 @@
-using System.Windows;
-
-namespace AlraRio;
-
-public partial class App : Application
-{
-}
